@@ -1,0 +1,27 @@
+using UnityEngine;
+
+namespace zenvelin.sbr2
+{
+    public class DestroyIfNotDebug : MonoBehaviour
+    {
+        public enum ActionIfNotDebug { Destroy, Deactive };
+
+        public ActionIfNotDebug Action;
+
+        /// <summary>
+        /// Destroy takes effect at frame end, while Deactive applies immediately.
+        /// </summary>
+        public void Awake()
+        {
+            if (Action == ActionIfNotDebug.Destroy)
+            {
+                Destroy(gameObject);
+            }
+
+            if (Action == ActionIfNotDebug.Deactive)
+            {
+                gameObject.SetActive(false);
+            }
+        }
+    }
+}
