@@ -19,6 +19,9 @@ namespace UnityEngine
         private static float fixedTimeAccumulator;
         private static int frame;
 
+        /// <summary>The scene paths in the build settings by build index, e.g. "Assets/Scenes/Level1.unity".</summary>
+        public static string[] ScenesInBuild { get; set; } = new string[0];
+
         internal static void Register(GameObject go) => sceneObjects.Add(go);
         internal static void Unregister(GameObject go) => sceneObjects.Remove(go);
         internal static List<GameObject> SceneObjects() => new List<GameObject>(sceneObjects);
@@ -46,6 +49,8 @@ namespace UnityEngine
             Time.deltaTime = 0f;
             Time.unscaledDeltaTime = 0f;
             Time.fixedDeltaTime = 0.02f;
+            ScenesInBuild = new string[0];
+            SceneManagement.SceneManager.Reset();
         }
 
         public static void RunFrames(int count, float deltaTime = 1f / 60f)
@@ -62,6 +67,7 @@ namespace UnityEngine
         {
             frame++;
             Time.unscaledDeltaTime = deltaTime;
+            SceneManagement.SceneManager.FinishLoads();
 
             RunStarts();
             fixedTimeAccumulator += deltaTime;
@@ -235,6 +241,8 @@ namespace UnityEngine
                     return endOfFrame;
                 case Coroutine other:
                     return !endOfFrame && other.done;
+                case AsyncOperation operation:
+                    return !endOfFrame && operation.isDone;
                 default:
                     return !endOfFrame && coroutine.yieldedInFrame < frame;
             }
