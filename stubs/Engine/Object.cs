@@ -42,12 +42,15 @@ namespace UnityEngine
         }
 
         /// <summary>The components of type T on active objects of the scene.</summary>
-        public static T[] FindObjectsOfType<T>() where T : Object
+        public static T[] FindObjectsOfType<T>() where T : Object => FindObjectsOfType<T>(false);
+
+        /// <summary>The components of type T in the scene; those on inactive objects only when asked.</summary>
+        public static T[] FindObjectsOfType<T>(bool includeInactive) where T : Object
         {
             var found = new List<T>();
             foreach (var go in EngineHost.SceneObjects())
             {
-                if (!go.activeInHierarchy)
+                if (!includeInactive && !go.activeInHierarchy)
                     continue;
                 foreach (var component in go.components)
                 {

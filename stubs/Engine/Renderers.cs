@@ -17,6 +17,21 @@ namespace UnityEngine
 
     public class MeshRenderer : Renderer
     {
+        /// <summary>The box around the mesh filter's mesh bounds, in world space.</summary>
+        public Bounds bounds
+        {
+            get
+            {
+                var local = GetComponent<MeshFilter>().sharedMesh.bounds;
+                var world = new Bounds(transform.TransformPoint(local.center), Vector3.zero);
+                for (int corner = 0; corner < 8; corner++)
+                {
+                    var sign = new Vector3((corner & 1) == 0 ? -1f : 1f, (corner & 2) == 0 ? -1f : 1f, (corner & 4) == 0 ? -1f : 1f);
+                    world.Encapsulate(transform.TransformPoint(local.center + Vector3.Scale(local.extents, sign)));
+                }
+                return world;
+            }
+        }
     }
 
     public class HingeJoint2D : Behaviour

@@ -90,8 +90,28 @@ namespace zenvelin.sbr2
             Clear();
         }
 
+        /// <summary>
+        /// Puts back the colours this volume overwrote and forgets them.
+        /// </summary>
         public void Clear()
         {
+            Color[] colors;
+            foreach (var mfContainer in modifiedMeshes.Values)
+            {
+                if (mfContainer.MeshFilter == null || mfContainer.MeshFilter.sharedMesh == null)
+                {
+                    continue;
+                }
+
+                colors = mfContainer.MeshFilter.sharedMesh.colors;
+                int count = mfContainer.VertexIndizes.Count;
+                for (int i = 0; i < count; i++)
+                {
+                    colors[mfContainer.VertexIndizes[i]] = mfContainer.Colors[i];
+                }
+                mfContainer.MeshFilter.sharedMesh.SetColors(colors);
+            }
+            modifiedMeshes.Clear();
         }
 
         public void BakeDynamic()
