@@ -46,5 +46,6 @@ public static class Program
         }
         Console.WriteLine($"Debug-only object after the first frame: {(debugOnly == null ? "destroyed" : "kept")}");
         ServerExample.Run();
+        ColorVolumesExample.Run();
     }
 }
