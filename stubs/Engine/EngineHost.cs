@@ -41,6 +41,7 @@ namespace UnityEngine
             sceneObjects.Clear();
             pendingDestroys.Clear();
             coroutines.Clear();
+            Physics2D.ResetContacts();
             fixedTimeAccumulator = 0f;
             frame = 0;
             Time.deltaTime = 0f;
@@ -70,6 +71,7 @@ namespace UnityEngine
                 fixedTimeAccumulator -= Time.fixedDeltaTime;
                 Time.deltaTime = Time.fixedDeltaTime;
                 Broadcast("FixedUpdate");
+                Physics2D.RunTriggerPass();
             }
 
             Time.deltaTime = deltaTime;

@@ -21,5 +21,8 @@ namespace UnityEngine
         public static void LogWarning(object message) => Console.WriteLine("Warning: " + message);
         public static void LogError(object message) => Console.WriteLine("Error: " + message);
         public static void LogException(Exception exception) => Console.WriteLine("Exception: " + exception);
+
+        /// <summary>Nothing is drawn here.</summary>
+        public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) { }
     }
 }
