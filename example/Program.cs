@@ -48,5 +48,6 @@ public static class Program
         ServerExample.Run();
         ColorVolumesExample.Run();
         EconomyExample.Run();
+        LevelObjectsExample.Run();
     }
 }

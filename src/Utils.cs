@@ -19,4 +19,13 @@ public static class Utils
     {
         return (layerMask.value & (1 << obj.layer)) != 0;
     }
+
+    /// <summary>
+    /// Adds the scripts of the game object that implement T to the given list; the caller clears
+    /// it.
+    /// </summary>
+    public static void GetScriptsWithInterfaceNonAlloc<T>(ref List<T> scripts, GameObject gameObject)
+    {
+        scripts.AddRange(gameObject.GetComponents<T>());
+    }
 }
