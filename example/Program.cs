@@ -45,5 +45,6 @@ public static class Program
                 $"platform angle={platform.transform.localEulerAngles.z:F0}, {fps.Target.text}");
         }
         Console.WriteLine($"Debug-only object after the first frame: {(debugOnly == null ? "destroyed" : "kept")}");
+        MenuExample.Run();
     }
 }

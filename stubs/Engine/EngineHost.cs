@@ -29,7 +29,7 @@ namespace UnityEngine
                 pendingDestroys.Add(obj);
         }
 
-        /// <summary>Forgets every object, coroutine and timer, as a fresh scene.</summary>
+        /// <summary>Forgets every object, coroutine, timer, key and input device, as a fresh scene.</summary>
         public static void ResetScene()
         {
             foreach (var go in sceneObjects.ToArray())
@@ -46,6 +46,24 @@ namespace UnityEngine
             Time.deltaTime = 0f;
             Time.unscaledDeltaTime = 0f;
             Time.fixedDeltaTime = 0.02f;
+            EventSystems.EventSystem.Reset();
+            UI.Selectable.Reset();
+            Input.Reset();
+            SetInputDevices(touch: false, keyboard: false, controller: false);
+        }
+
+        /// <summary>Held from the next frame on; GetKeyDown answers true in that frame only.</summary>
+        public static void PressKey(KeyCode key) => Input.Press(key);
+
+        /// <summary>GetKeyUp answers true in the next frame only.</summary>
+        public static void ReleaseKey(KeyCode key) => Input.Release(key);
+
+        /// <summary>The input devices present, as the Input System reports them.</summary>
+        public static void SetInputDevices(bool touch, bool keyboard, bool controller)
+        {
+            InputSystem.Touchscreen.current = touch ? new InputSystem.Touchscreen() : null;
+            InputSystem.Keyboard.current = keyboard ? new InputSystem.Keyboard() : null;
+            InputSystem.Gamepad.current = controller ? new InputSystem.Gamepad() : null;
         }
 
         public static void RunFrames(int count, float deltaTime = 1f / 60f)
@@ -56,7 +74,8 @@ namespace UnityEngine
 
         /// <summary>
         /// One frame in Unity's order: Start, FixedUpdate for each fixed step due, Update,
-        /// coroutines, LateUpdate, end-of-frame coroutines, then the deferred destroys.
+        /// coroutines, LateUpdate, end-of-frame coroutines, then the deferred destroys; the keys
+        /// pressed and released before it count as down and up in this frame only.
         /// </summary>
         public static void RunFrame(float deltaTime = 1f / 60f)
         {
@@ -82,6 +101,7 @@ namespace UnityEngine
             foreach (var obj in pendingDestroys.ToArray())
                 obj.DestroyNow();
             pendingDestroys.Clear();
+            Input.EndFrame();
         }
 
         private static IEnumerable<MonoBehaviour> ActiveBehaviours()

@@ -25,10 +25,21 @@ namespace UnityEngine
             EngineHost.Register(this);
         }
 
+        /// <summary>A Transform type among the components (RectTransform) takes the plain Transform's place.</summary>
         public GameObject(string name, params Type[] components) : this(name)
         {
             foreach (var type in components)
-                AddComponent(type);
+            {
+                if (typeof(Transform).IsAssignableFrom(type))
+                {
+                    this.components.Remove(transform);
+                    transform = (Transform)Activator.CreateInstance(type, nonPublic: true);
+                    transform.gameObject = this;
+                    this.components.Insert(0, transform);
+                }
+                else
+                    AddComponent(type);
+            }
         }
 
         public bool activeSelf => active;

@@ -1,0 +1,9 @@
+namespace zenvelin
+{
+    /// <summary>
+    /// A screen of the UI that the InputMatrix can give input to.
+    /// </summary>
+    public interface IUiBaseForMatrix
+    {
+    }
+}
