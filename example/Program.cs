@@ -49,5 +49,6 @@ public static class Program
         ColorVolumesExample.Run();
         EconomyExample.Run();
         LevelObjectsExample.Run();
+        MenuExample.Run();
     }
 }

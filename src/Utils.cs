@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.InputSystem;
 
 public static class Utils
 {
@@ -27,5 +28,26 @@ public static class Utils
     public static void GetScriptsWithInterfaceNonAlloc<T>(ref List<T> scripts, GameObject gameObject)
     {
         scripts.AddRange(gameObject.GetComponents<T>());
+    }
+
+    /// <summary>
+    /// Picks the value for the kind of control in use, judged by the devices present: a controller
+    /// first, then a touch screen, then a keyboard; fallback when none of them is there.
+    /// </summary>
+    public static T DetectActiveControl<T>(T ifTouch, T ifKeyboard, T ifController, T fallback)
+    {
+        if (Gamepad.current != null)
+        {
+            return ifController;
+        }
+        if (Touchscreen.current != null)
+        {
+            return ifTouch;
+        }
+        if (Keyboard.current != null)
+        {
+            return ifKeyboard;
+        }
+        return fallback;
     }
 }

@@ -1,9 +1,11 @@
-// Stand-in for UnityEngine.Events.UnityEvent: listeners added at run time, called in order by Invoke.
+// Stand-in for UnityEngine.Events: UnityEvent without and with one argument; listeners added at run time, called in order by Invoke.
 using System.Collections.Generic;
 
 namespace UnityEngine.Events
 {
     public delegate void UnityAction();
+
+    public delegate void UnityAction<T0>(T0 arg0);
 
     public class UnityEvent
     {
@@ -15,6 +17,19 @@ namespace UnityEngine.Events
         {
             foreach (var listener in listeners.ToArray())
                 listener();
+        }
+    }
+
+    public class UnityEvent<T0>
+    {
+        private readonly List<UnityAction<T0>> listeners = new List<UnityAction<T0>>();
+
+        public void AddListener(UnityAction<T0> call) => listeners.Add(call);
+
+        public void Invoke(T0 arg0)
+        {
+            foreach (var listener in listeners.ToArray())
+                listener(arg0);
         }
     }
 }
