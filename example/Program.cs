@@ -47,5 +47,6 @@ public static class Program
         Console.WriteLine($"Debug-only object after the first frame: {(debugOnly == null ? "destroyed" : "kept")}");
         ServerExample.Run();
         ColorVolumesExample.Run();
+        FoliageExample.Run();
     }
 }

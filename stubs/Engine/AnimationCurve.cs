@@ -8,6 +8,9 @@ namespace UnityEngine
         public float inTangent { get; set; }
         public float outTangent { get; set; }
 
+        /// <summary>A key with flat tangents.</summary>
+        public Keyframe(float time, float value) : this(time, value, 0f, 0f) { }
+
         public Keyframe(float time, float value, float inTangent, float outTangent)
         {
             this.time = time;

@@ -51,6 +51,7 @@ namespace UnityEngine
             Time.fixedDeltaTime = 0.02f;
             ScenesInBuild = new string[0];
             SceneManagement.SceneManager.Reset();
+            QualitySettings.Reset();
         }
 
         public static void RunFrames(int count, float deltaTime = 1f / 60f)

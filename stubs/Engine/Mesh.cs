@@ -24,6 +24,31 @@ namespace UnityEngine
             }
         }
 
+        private Vector3[] normalArray = new Vector3[0];
+
+        /// <summary>Empty until set or recalculated.</summary>
+        public Vector3[] normals
+        {
+            get => (Vector3[])normalArray.Clone();
+            set => normalArray = (Vector3[])value.Clone();
+        }
+
+        /// <summary>Each vertex gets the normalized sum of the face normals of its triangles, weighted by their area.</summary>
+        public void RecalculateNormals()
+        {
+            var sums = new Vector3[vertexArray.Length];
+            for (int i = 0; i + 2 < triangleArray.Length; i += 3)
+            {
+                var a = vertexArray[triangleArray[i]];
+                var face = Vector3.Cross(vertexArray[triangleArray[i + 1]] - a, vertexArray[triangleArray[i + 2]] - a);
+                for (int k = 0; k < 3; k++)
+                    sums[triangleArray[i + k]] += face;
+            }
+            for (int i = 0; i < sums.Length; i++)
+                sums[i] = sums[i].normalized;
+            normalArray = sums;
+        }
+
         /// <summary>Empty when the mesh has no vertex colours.</summary>
         public Color[] colors
         {

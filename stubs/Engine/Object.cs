@@ -30,6 +30,13 @@ namespace UnityEngine
                 EngineHost.DestroyAtEndOfFrame(obj);
         }
 
+        /// <summary>
+        /// A copy of the game object with its children and components under parent, keeping its
+        /// local pose; the copy's root is named "name(Clone)". See ObjectCopier.
+        /// </summary>
+        public static T Instantiate<T>(T original, Transform parent) where T : Object =>
+            (T)(Object)ObjectCopier.Copy((GameObject)(Object)original, parent);
+
         public static void DestroyImmediate(Object obj)
         {
             if (obj != null)

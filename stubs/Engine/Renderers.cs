@@ -8,6 +8,27 @@ namespace UnityEngine
     public class Renderer : Component
     {
         public bool enabled { get; set; } = true;
+
+        private Material[] materials = new Material[0];
+
+        /// <summary>A copy of the material slots; assigning replaces them all.</summary>
+        public Material[] sharedMaterials
+        {
+            get => (Material[])materials.Clone();
+            set => materials = (Material[])value.Clone();
+        }
+
+        /// <summary>The first slot; assigning replaces only that one (or makes it on a renderer without any).</summary>
+        public Material sharedMaterial
+        {
+            get => materials.Length > 0 ? materials[0] : null;
+            set
+            {
+                if (materials.Length == 0)
+                    materials = new Material[1];
+                materials[0] = value;
+            }
+        }
     }
 
     public class SpriteRenderer : Renderer

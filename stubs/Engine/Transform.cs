@@ -90,6 +90,16 @@ namespace UnityEngine
             return parentTransform == null ? inParent : parentTransform.TransformVector(inParent);
         }
 
+        /// <summary>Turns by the Euler angles (z, then x, then y) around the local or the world axes.</summary>
+        public void Rotate(float xAngle, float yAngle, float zAngle, Space relativeTo)
+        {
+            var turn = Quaternion.Euler(xAngle, yAngle, zAngle);
+            if (relativeTo == Space.Self)
+                localRotation = localRotation * turn;
+            else
+                rotation = turn * rotation;
+        }
+
         public int childCount => children.Count;
 
         public Transform GetChild(int index) => children[index];
@@ -174,5 +184,11 @@ namespace UnityEngine
         {
             Debug.LogError("Destroying the transform component is not allowed.");
         }
+    }
+
+    public enum Space
+    {
+        World,
+        Self
     }
 }

@@ -130,9 +130,53 @@ namespace zenvelin.sbr2
 
         public int IntersectRayMesh(Ray ray, MeshFilter meshFilter, out RaycastHit hit)
         {
-            Debug.LogError("FoliageGenerator.IntersectRayMesh not implementend for runtime use.");
+            // Tests the ray against every triangle of the mesh in world space and fills hit with
+            // the nearest one in front of the ray's origin. The normal is interpolated from the
+            // mesh's vertex normals, or is the face normal when the mesh has none. Returns how
+            // many triangles the ray crosses, so 0 means no hit.
             hit = new RaycastHit();
-            return -1;
+            var mesh = meshFilter.sharedMesh;
+            var triangles = mesh.triangles;
+            var vertices = mesh.vertices;
+            var normals = mesh.normals;
+            int hitCount = 0;
+            int nearestTriangle = -1;
+            for (int i = 0; i + 2 < triangles.Length; i += 3)
+            {
+                var v1 = meshFilter.transform.TransformPoint(vertices[triangles[i]]);
+                var edge1 = meshFilter.transform.TransformPoint(vertices[triangles[i + 1]]) - v1;
+                var edge2 = meshFilter.transform.TransformPoint(vertices[triangles[i + 2]]) - v1;
+
+                // Möller–Trumbore: solve origin + t * direction = v1 + u * edge1 + v * edge2.
+                var p = Vector3.Cross(ray.direction, edge2);
+                float det = Vector3.Dot(edge1, p);
+                if (Mathf.Abs(det) < 1e-8f)
+                    continue;
+                var s = ray.origin - v1;
+                float u = Vector3.Dot(s, p) / det;
+                var q = Vector3.Cross(s, edge1);
+                float v = Vector3.Dot(ray.direction, q) / det;
+                float distance = Vector3.Dot(edge2, q) / det;
+                if (u < 0f || v < 0f || u + v > 1f || distance < 0f)
+                    continue;
+
+                hitCount++;
+                if (nearestTriangle >= 0 && distance >= hit.distance)
+                    continue;
+
+                nearestTriangle = i / 3;
+                hit.point = ray.GetPoint(distance);
+                hit.distance = distance;
+                hit.normal = normals.Length == vertices.Length
+                    ? (meshFilter.transform.rotation * (normals[triangles[i]] * (1f - u - v) + normals[triangles[i + 1]] * u + normals[triangles[i + 2]] * v)).normalized
+                    : Vector3.Cross(edge1, edge2).normalized;
+            }
+
+            // RaycastHit.triangleIndex has no setter; it reads the struct's internal face id.
+            object boxedHit = hit;
+            typeof(RaycastHit).GetField("m_FaceID", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(boxedHit, (uint)nearestTriangle);
+            hit = (RaycastHit)boxedHit;
+            return hitCount;
         }
 
         protected Dictionary<int, List<MeshRenderer>> _cachedMeshRenderers;
