@@ -50,5 +50,6 @@ public static class Program
         EconomyExample.Run();
         LevelObjectsExample.Run();
         MenuExample.Run();
+        FoliageExample.Run();
     }
 }

@@ -56,6 +56,7 @@ namespace UnityEngine
             UI.Selectable.Reset();
             Input.Reset();
             SetInputDevices(touch: false, keyboard: false, controller: false);
+            QualitySettings.Reset();
         }
 
         /// <summary>Held from the next frame on; GetKeyDown answers true in that frame only.</summary>
