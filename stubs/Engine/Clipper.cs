@@ -44,7 +44,7 @@ namespace ClipperLib
         }
 
         /// <summary>Replaces the solution with the closed polygons of the operation.</summary>
-        public bool Execute(ClipType clipType, List<List<IntPoint>> solution, PolyFillType FillType = PolyFillType.pftEvenOdd)
+        public bool Execute(ClipType clipType, List<List<IntPoint>> solution, PolyFillType FillType)
         {
             var result = new Paths64();
             bool succeeded = clipper.Execute((Clipper2Lib.ClipType)clipType, (FillRule)FillType, result);

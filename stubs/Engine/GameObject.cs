@@ -12,9 +12,6 @@ namespace UnityEngine
 
         public Transform transform { get; }
         public int layer { get; set; }
-        public GameObject gameObject => this;
-
-        public GameObject() : this("New Game Object") { }
 
         public GameObject(string name)
         {
@@ -82,11 +79,9 @@ namespace UnityEngine
         {
             foreach (RequireComponent require in type.GetCustomAttributes(typeof(RequireComponent), true))
             {
-                foreach (var required in new[] { require.m_Type0, require.m_Type1, require.m_Type2 })
-                {
-                    if (required != null && !required.IsAbstract && GetComponent(required) == null)
-                        AddComponent(required);
-                }
+                var required = require.m_Type0;
+                if (required != null && !required.IsAbstract && GetComponent(required) == null)
+                    AddComponent(required);
             }
 
             var component = (Component)Activator.CreateInstance(type, nonPublic: true);
@@ -133,14 +128,14 @@ namespace UnityEngine
             }
         }
 
-        public T GetComponentInChildren<T>(bool includeInactive = false)
+        public T GetComponentInChildren<T>()
         {
-            var found = GetComponentsInChildren<T>(includeInactive);
+            var found = GetComponentsInChildren<T>(false);
             return found.Length > 0 ? found[0] : default;
         }
 
         /// <summary>This object and its children, depth first; inactive ones only when asked.</summary>
-        public T[] GetComponentsInChildren<T>(bool includeInactive = false)
+        public T[] GetComponentsInChildren<T>(bool includeInactive)
         {
             var found = new List<T>();
             CollectInChildren(found, includeInactive);
@@ -156,14 +151,14 @@ namespace UnityEngine
                 child.gameObject.CollectInChildren(found, includeInactive);
         }
 
-        public T GetComponentInParent<T>(bool includeInactive = false)
+        public T GetComponentInParent<T>()
         {
-            var found = GetComponentsInParent<T>(includeInactive);
+            var found = GetComponentsInParent<T>(false);
             return found.Length > 0 ? found[0] : default;
         }
 
         /// <summary>This object and its parents, nearest first; inactive ones only when asked.</summary>
-        public T[] GetComponentsInParent<T>(bool includeInactive = false)
+        public T[] GetComponentsInParent<T>(bool includeInactive)
         {
             var found = new List<T>();
             for (var t = transform; t != null; t = t.parent)

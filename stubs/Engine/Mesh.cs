@@ -26,12 +26,8 @@ namespace UnityEngine
 
         private Vector3[] normalArray = new Vector3[0];
 
-        /// <summary>Empty until set or recalculated.</summary>
-        public Vector3[] normals
-        {
-            get => (Vector3[])normalArray.Clone();
-            set => normalArray = (Vector3[])value.Clone();
-        }
+        /// <summary>Empty until recalculated.</summary>
+        public Vector3[] normals => (Vector3[])normalArray.Clone();
 
         /// <summary>Each vertex gets the normalized sum of the face normals of its triangles, weighted by their area.</summary>
         public void RecalculateNormals()

@@ -5,8 +5,6 @@ namespace UnityEngine
 {
     public static class Physics2D
     {
-        public const int AllLayers = -1;
-
         private static Dictionary<(int, int), (Collider2D a, Collider2D b)> contacts = new Dictionary<(int, int), (Collider2D, Collider2D)>();
 
         internal static void ResetContacts() => contacts.Clear();
@@ -99,7 +97,7 @@ namespace UnityEngine
         protected abstract Bounds ComputeBounds();
 
         /// <summary>Answers from the trigger contacts of the last physics step.</summary>
-        public bool IsTouchingLayers(int layerMask = Physics2D.AllLayers) => Physics2D.IsTouchingLayers(this, layerMask);
+        public bool IsTouchingLayers(int layerMask) => Physics2D.IsTouchingLayers(this, layerMask);
     }
 
     public class PolygonCollider2D : Collider2D

@@ -7,7 +7,7 @@ namespace UnityEngine
 
         public static int GetQualityLevel() => level;
 
-        public static void SetQualityLevel(int index, bool applyExpensiveChanges = true) => level = index;
+        public static void SetQualityLevel(int index) => level = index;
 
         internal static void Reset() => level = 2;
     }

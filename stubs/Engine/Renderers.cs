@@ -1,4 +1,4 @@
-// Stand-in for Unity's renderer and 2D joint components: they hold what the scripts set; nothing is drawn.
+// Stand-in for Unity's Sprite, renderer components and HingeJoint2D: they hold what the scripts set; nothing is drawn.
 namespace UnityEngine
 {
     public class Sprite : Object

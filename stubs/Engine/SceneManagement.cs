@@ -18,7 +18,6 @@ namespace UnityEngine.SceneManagement
     public enum LoadSceneMode
     {
         Single,
-        Additive,
     }
 
     public struct Scene
@@ -28,7 +27,7 @@ namespace UnityEngine.SceneManagement
 
     public static class SceneManager
     {
-        private static readonly List<(AsyncOperation operation, Scene scene, LoadSceneMode mode)> pendingLoads = new List<(AsyncOperation, Scene, LoadSceneMode)>();
+        private static readonly List<(AsyncOperation operation, Scene scene)> pendingLoads = new List<(AsyncOperation, Scene)>();
         private static Scene activeScene;
 
         public static int sceneCountInBuildSettings => EngineHost.ScenesInBuild.Length;
@@ -36,7 +35,7 @@ namespace UnityEngine.SceneManagement
         public static Scene GetActiveScene() => activeScene;
 
         /// <summary>Finds the scene by name or path in the build; it is loaded at the start of the next frame.</summary>
-        public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode = LoadSceneMode.Single)
+        public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode)
         {
             foreach (string path in EngineHost.ScenesInBuild)
             {
@@ -44,7 +43,7 @@ namespace UnityEngine.SceneManagement
                 if (sceneName == name || sceneName == path)
                 {
                     var operation = new AsyncOperation();
-                    pendingLoads.Add((operation, new Scene { name = name }, mode));
+                    pendingLoads.Add((operation, new Scene { name = name }));
                     return operation;
                 }
             }
@@ -52,13 +51,12 @@ namespace UnityEngine.SceneManagement
             return null;
         }
 
-        /// <summary>Completes the loads asked for before this frame; a single load makes its scene the active one.</summary>
+        /// <summary>Completes the loads asked for before this frame; each (single) load makes its scene the active one.</summary>
         internal static void FinishLoads()
         {
             foreach (var load in pendingLoads)
             {
-                if (load.mode == LoadSceneMode.Single)
-                    activeScene = load.scene;
+                activeScene = load.scene;
                 load.operation.done = true;
             }
             pendingLoads.Clear();

@@ -1,4 +1,4 @@
-// Stand-in for Unity's UnityEngine.Serialization namespace: the attribute that keeps a renamed field's saved value.
+// Stand-in for Unity's UnityEngine.Serialization namespace, which a script imports: its attribute for a renamed field's saved value, which no script applies.
 using System;
 
 namespace UnityEngine.Serialization
@@ -6,8 +6,5 @@ namespace UnityEngine.Serialization
     [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
     public class FormerlySerializedAsAttribute : Attribute
     {
-        public string oldName { get; }
-
-        public FormerlySerializedAsAttribute(string oldName) { this.oldName = oldName; }
     }
 }

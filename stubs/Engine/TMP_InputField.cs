@@ -12,7 +12,7 @@ namespace TMPro
 
         public string text { get; set; } = "";
 
-        public SubmitEvent onEndEdit { get; set; } = new SubmitEvent();
+        public SubmitEvent onEndEdit { get; } = new SubmitEvent();
 
         private void Update()
         {

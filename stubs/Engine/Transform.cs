@@ -17,11 +17,7 @@ namespace UnityEngine
         /// <summary>Set on every change of this transform or a parent; only user code clears it.</summary>
         public bool hasChanged { get; set; } = true;
 
-        public Transform parent
-        {
-            get => parentTransform;
-            set => SetParent(value);
-        }
+        public Transform parent => parentTransform;
 
         public Vector3 localPosition
         {
@@ -68,7 +64,6 @@ namespace UnityEngine
         public Vector3 lossyScale => parentTransform == null ? localScl : Vector3.Scale(parentTransform.lossyScale, localScl);
 
         public Vector3 up => rotation * Vector3.up;
-        public Vector3 forward => rotation * Vector3.forward;
 
         public Vector3 TransformPoint(Vector3 point)
         {
@@ -90,15 +85,9 @@ namespace UnityEngine
             return parentTransform == null ? inParent : parentTransform.TransformVector(inParent);
         }
 
-        /// <summary>Turns by the Euler angles (z, then x, then y) around the local or the world axes.</summary>
-        public void Rotate(float xAngle, float yAngle, float zAngle, Space relativeTo)
-        {
-            var turn = Quaternion.Euler(xAngle, yAngle, zAngle);
-            if (relativeTo == Space.Self)
-                localRotation = localRotation * turn;
-            else
-                rotation = turn * rotation;
-        }
+        /// <summary>Turns by the Euler angles (z, then x, then y) around the local axes (Space.Self, the only space the scripts use).</summary>
+        public void Rotate(float xAngle, float yAngle, float zAngle, Space relativeTo) =>
+            localRotation = localRotation * Quaternion.Euler(xAngle, yAngle, zAngle);
 
         public int childCount => children.Count;
 
@@ -188,7 +177,6 @@ namespace UnityEngine
 
     public enum Space
     {
-        World,
-        Self
+        Self = 1
     }
 }
