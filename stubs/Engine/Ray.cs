@@ -22,7 +22,9 @@ namespace UnityEngine
     /// </summary>
     public struct RaycastHit
     {
+#pragma warning disable CS0649 // set by reflection, as triangleIndex has no setter in Unity
         internal uint m_FaceID;
+#pragma warning restore CS0649
 
         public Vector3 point { get; set; }
         public Vector3 normal { get; set; }
