@@ -160,6 +160,25 @@ public class EconomyTests : SceneTest
     }
 
     [Fact]
+    public void SaveKeepsTheShopsOffersAndLoadGivesThemBack()
+    {
+        File.Delete(SaveGame.FilePath);
+        var save = SaveGame.Load();
+        Assert.Empty(save.RefreshingShop.Items);
+        Assert.Equal(Config.Resources.Single(r => r.Resource == Resource.Coin).StartAmount, Coins(save));
+        save.RefreshingShop.Reset();
+        string offered = Offers(save.RefreshingShop);
+
+        Assert.True(save.RefreshingShop.BuyItem(save.RefreshingShop.Items[0], save));
+        var loaded = SaveGame.Load();
+        // BuyItem saved before it replaced the bought offer.
+        Assert.Equal(offered, Offers(loaded.RefreshingShop));
+        Assert.Equal(Coins(save), Coins(loaded));
+        Assert.Single(loaded.Inventory.Items);
+        File.Delete(SaveGame.FilePath);
+    }
+
+    [Fact]
     public void SerializableDataGivesTheSameOffersBack()
     {
         var shop = ResetShop();

@@ -28,6 +28,15 @@ namespace zenvelin.sbr2
         public int MaxDifficulty;
         public int MaxRegion;
         public int MaxLevel;
+        /// <summary>
+        /// The refreshing shop's offers as last saved.
+        /// </summary>
+        public RefreshingShopData RefreshingShopData = new RefreshingShopData(new List<RefreshingShopItem>());
+        /// <summary>
+        /// The shop whose offers Save writes; Load sets it.
+        /// </summary>
+        [NonSerialized]
+        public RefreshingShop RefreshingShop;
 
         private string savedJson;
 
@@ -42,6 +51,17 @@ namespace zenvelin.sbr2
             MaxDifficulty = Config.Levels[0].World;
             MaxRegion = Config.Levels[0].Region;
             MaxLevel = Config.Levels[0].Level;
+        }
+
+        /// <summary>
+        /// Reads FilePath back, or gives a new game when there is no file, with its shop made from
+        /// the saved offers (a new game's shop is empty until it is reset).
+        /// </summary>
+        public static SaveGame Load()
+        {
+            SaveGame saveGame = File.Exists(FilePath) ? JsonUtility.FromJson<SaveGame>(File.ReadAllText(FilePath)) : new SaveGame();
+            saveGame.RefreshingShop = new RefreshingShop(saveGame.RefreshingShopData);
+            return saveGame;
         }
 
         public bool HasResource(Resource resource, int amount)
@@ -65,11 +85,14 @@ namespace zenvelin.sbr2
         }
 
         /// <summary>
-        /// Writes the save game to FilePath as JSON, unless force is off and nothing changed
-        /// since the last write, then tells the callback (if any) whether it wrote.
+        /// Writes the save game, with its shop's current offers, to FilePath as JSON, unless force
+        /// is off and nothing changed since the last write, then tells the callback (if any)
+        /// whether it wrote.
         /// </summary>
         public void Save(Action<bool> callback, bool force)
         {
+            if (RefreshingShop != null)
+                RefreshingShopData = RefreshingShop.GetSerializableData();
             string json = JsonUtility.ToJson(this, true);
             bool write = force || json != savedJson;
             if (write)
