@@ -151,6 +151,19 @@ public class FoliageTests : SceneTest
     }
 
     [Fact]
+    public void HitNormalUnderAnUnevenScaleIsTheWorldSurfacesNormal()
+    {
+        // A 0.5 slope stretched to 1.5 by the object's scale.
+        var generator = Terrain(x => 0.5f * x);
+        generator.MeshFilter.transform.localScale = new Vector3(1f, 3f, 1f);
+        Assert.True(generator.IntersectRayMesh(new Ray(new Vector3(52f, 300f, 1f), Vector3.down), generator.MeshFilter, out var hit) > 0);
+        var expected = new Vector3(-1.5f, 1f, 0f).normalized;
+        Assert.Equal(expected.x, hit.normal.x, 3);
+        Assert.Equal(expected.y, hit.normal.y, 3);
+        Assert.Equal(0f, hit.normal.z, 3);
+    }
+
+    [Fact]
     public void PlacementSkipsSlopesAtTheLimitAndPointsInColourVolumes()
     {
         // Flat up to x=45, then rising 3 m per metre: 1 - cos(71.6°) = 0.68 is over the trees' 0.6.

@@ -139,6 +139,9 @@ namespace zenvelin.sbr2
             var triangles = mesh.triangles;
             var vertices = mesh.vertices;
             var normals = mesh.normals;
+            // A normal goes through the inverse transpose: divided by the scale, then rotated.
+            var scale = meshFilter.transform.lossyScale;
+            var inverseScale = new Vector3(1f / scale.x, 1f / scale.y, 1f / scale.z);
             int hitCount = 0;
             int nearestTriangle = -1;
             for (int i = 0; i + 2 < triangles.Length; i += 3)
@@ -168,7 +171,7 @@ namespace zenvelin.sbr2
                 hit.point = ray.GetPoint(distance);
                 hit.distance = distance;
                 hit.normal = normals.Length == vertices.Length
-                    ? (meshFilter.transform.rotation * (normals[triangles[i]] * (1f - u - v) + normals[triangles[i + 1]] * u + normals[triangles[i + 2]] * v)).normalized
+                    ? (meshFilter.transform.rotation * Vector3.Scale(normals[triangles[i]] * (1f - u - v) + normals[triangles[i + 1]] * u + normals[triangles[i + 2]] * v, inverseScale)).normalized
                     : Vector3.Cross(edge1, edge2).normalized;
             }
 
