@@ -148,15 +148,27 @@ public class CoreScriptsTests : SceneTest
         EngineHost.RunFrame();
         Assert.True(toDestroy == null);
 
-        // The scene sets the action before Awake: the object is built inactive, then activated.
+        // The scene sets the action before Awake: the object sits under an inactive HUD, which is
+        // then activated. A script after it or below it sleeps until the object is active again.
+        var hud = new GameObject("Hud");
+        hud.SetActive(false);
         var toHide = new GameObject("Deactivate");
-        toHide.SetActive(false);
+        toHide.transform.SetParent(hud.transform);
         toHide.AddComponent<DestroyIfNotDebug>().Action = DestroyIfNotDebug.ActionIfNotDebug.Deactive;
-        toHide.SetActive(true);
+        var after = toHide.AddComponent<RotateInLevel>();
+        var below = Add<RotateInLevel>("Below", toHide);
+        hud.SetActive(true);
         Assert.False(toHide.activeSelf);
         EngineHost.RunFrame();
         Assert.True(toHide != null);
+        Assert.Equal((false, false), (Awoken(after), Awoken(below)));
+        toHide.SetActive(true);
+        Assert.Equal((true, true), (Awoken(after), Awoken(below)));
     }
+
+    /// <summary>RotateInLevel.Awake takes its transform as the target.</summary>
+    private static bool Awoken(RotateInLevel rotate) =>
+        typeof(RotateInLevel).GetField("target", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(rotate) != null;
 
     [Fact]
     public void SeesawResetShowsItsRendererAgain()

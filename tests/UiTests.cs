@@ -73,6 +73,12 @@ public class UiTests : SceneTest
         bar.Progress = 1f;
         Assert.Equal(0.3f, bar.Fill.fillAmount, 5);
         Assert.Equal(new Color(0.75f, 0.25f, 0f), bar.Fill.color);
+
+        // A gradient whose keys were never edited fills white.
+        bar.Fill.type = Image.Type.Filled;
+        bar.FillColorGradient = new Gradient();
+        bar.Progress = 0.5f;
+        Assert.Equal(Color.white, bar.Fill.color);
     }
 
     [Fact]

@@ -22,9 +22,14 @@ namespace UnityEngine
 
         internal virtual bool IsEnabledForMessages => true;
 
-        /// <summary>The object became active in the hierarchy (or the component was added to an active one).</summary>
+        /// <summary>
+        /// The object became active in the hierarchy (or the component was added to an active one).
+        /// Nothing is sent once an earlier script's Awake or OnEnable switched the object off.
+        /// </summary>
         internal void Activate()
         {
+            if (!gameObject.activeInHierarchy)
+                return;
             if (!awoken)
             {
                 awoken = true;

@@ -19,8 +19,9 @@ namespace UnityEngine
 
     public class Gradient
     {
-        private GradientColorKey[] colorKeys;
-        private GradientAlphaKey[] alphaKeys;
+        // A new gradient is white: white colour keys and alpha 1 at times 0 and 1, as in Unity.
+        private GradientColorKey[] colorKeys = { new GradientColorKey(Color.white, 0f), new GradientColorKey(Color.white, 1f) };
+        private GradientAlphaKey[] alphaKeys = { new GradientAlphaKey(1f, 0f), new GradientAlphaKey(1f, 1f) };
 
         /// <summary>The keys in order of time.</summary>
         public void SetKeys(GradientColorKey[] colorKeys, GradientAlphaKey[] alphaKeys)
