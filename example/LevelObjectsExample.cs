@@ -14,9 +14,10 @@ public static class LevelObjectsExample
 
     public static void Run()
     {
-        // The rider carries the game clock; a rotating platform runs on it.
+        // The rider, a body, carries the game clock; a rotating platform runs on it.
         var rider = new GameObject("Rider") { layer = 8 }.AddComponent<GameTimeReference>();
         Square(rider.gameObject, 0.5f, false);
+        rider.gameObject.AddComponent<Rigidbody2D>();
         var platform = new GameObject("Platform").AddComponent<RotateInLevel>();
         platform.GameTimescale = rider;
 

@@ -45,6 +45,7 @@ public class LevelObjectsTests : SceneTest
     {
         var player = Add<GameTimeReference>("Player");
         player.gameObject.layer = layer;
+        player.gameObject.AddComponent<Rigidbody2D>();
         Square(player.gameObject);
         return player;
     }
@@ -243,6 +244,7 @@ public class LevelObjectsTests : SceneTest
     public void GameOverTriggerTouchesOnlyGameOverLayers()
     {
         var trigger = new GameObject("Bike").AddComponent<GameOverTrigger>();
+        trigger.gameObject.AddComponent<Rigidbody2D>();
         Square(trigger.gameObject, isTrigger: true);
         trigger.gameOverLayers = 1 << 9;
         var water = new GameObject("Water") { layer = 9 };
@@ -267,6 +269,57 @@ public class LevelObjectsTests : SceneTest
         Step();
         trigger.Reset();
         Assert.Equal((false, null), (trigger.IsTouching, trigger.Other));
+    }
+
+    [Fact]
+    public void GameOverTriggerAboveARampMeetsItOnlyInsideTheSlope()
+    {
+        var head = new GameObject("Head").AddComponent<GameOverTrigger>();
+        head.gameObject.AddComponent<Rigidbody2D>();
+        Square(head.gameObject, isTrigger: true, half: 0.5f);
+        head.gameOverLayers = 1 << 9;
+        var ramp = new GameObject("Ramp") { layer = 9 }.AddComponent<PolygonCollider2D>();
+        ramp.points = new[] { new Vector2(-5f, -5f), new Vector2(5f, -5f), new Vector2(5f, 5f) };
+
+        // Inside the ramp's box, clear of its slope.
+        head.transform.position = new Vector3(-3f, 3f, 0f);
+        Step();
+        Assert.False(head.IsTouching);
+
+        head.transform.position = new Vector3(3f, -3f, 0f);
+        Step();
+        Assert.True(head.IsTouching);
+    }
+
+    /// <summary>Counts what a Trigger2D hands on.</summary>
+    private class EnterCount : MonoBehaviour, ITrigger2DReceiver
+    {
+        public int Enters;
+        public void OnCustomTriggerEnter2D(Trigger2D trigger, Collider2D other) => Enters++;
+        public void OnCustomTriggerStay2D(Trigger2D trigger, Collider2D other) { }
+        public void OnCustomTriggerExit2D(Trigger2D trigger, Collider2D other) { }
+    }
+
+    [Fact]
+    public void TriggerMessagesNeedARigidbodyOnOneSideAndNotTheSameOnBoth()
+    {
+        var sensor = Add<EnterCount>("Sensor");
+        Square(Add<Trigger2D>("Trigger", sensor.gameObject).gameObject, isTrigger: true);
+        var rock = new GameObject("Rock");
+        Square(rock);
+        Step();
+        Assert.Equal(0, sensor.Enters);
+
+        // Attached to the rock's own body, the sensor does not meet the rock.
+        sensor.transform.SetParent(rock.transform);
+        rock.AddComponent<Rigidbody2D>();
+        Step();
+        Assert.Equal(0, sensor.Enters);
+
+        sensor.transform.SetParent(null);
+        Step();
+        Step();
+        Assert.Equal(1, sensor.Enters);
     }
 
     [Fact]

@@ -1,5 +1,6 @@
-// Stand-in for Unity's 2D physics: colliders, Rigidbody2D and the trigger messages from world bounds overlap (no dynamics).
+// Stand-in for Unity's 2D physics: colliders, Rigidbody2D and the trigger messages from overlapping collider shapes (no dynamics).
 using System.Collections.Generic;
+using Clipper2Lib;
 
 namespace UnityEngine
 {
@@ -11,8 +12,9 @@ namespace UnityEngine
 
         /// <summary>
         /// Run by the host after each FixedUpdate step: enabled colliders on active objects whose world
-        /// bounds overlap, one of them a trigger, get OnTriggerEnter2D, then Stay2D each step, and
-        /// OnTriggerExit2D once they part (or one is disabled).
+        /// shapes overlap, one of them a trigger, get OnTriggerEnter2D, then Stay2D each step, and
+        /// OnTriggerExit2D once they part (or one is disabled). As in Unity, at least one of the two
+        /// is attached to a Rigidbody2D, and not both to the same one.
         /// </summary>
         internal static void RunTriggerPass()
         {
@@ -35,7 +37,9 @@ namespace UnityEngine
                 for (int j = i + 1; j < colliders.Count; j++)
                 {
                     Collider2D a = colliders[i], b = colliders[j];
-                    if ((a.isTrigger || b.isTrigger) && a.gameObject != b.gameObject && Overlap(a.bounds, b.bounds))
+                    // Unequal bodies: one may be missing, not both, and they are not the same one.
+                    if ((a.isTrigger || b.isTrigger) && a.GetComponentInParent<Rigidbody2D>() != b.GetComponentInParent<Rigidbody2D>()
+                        && Overlap(a.bounds, b.bounds) && Clipper.Intersect(a.WorldPaths(), b.WorldPaths(), FillRule.NonZero).Count > 0)
                         now[Key(a, b)] = (a, b);
                 }
             }
@@ -96,6 +100,9 @@ namespace UnityEngine
 
         protected abstract Bounds ComputeBounds();
 
+        /// <summary>The collider's shape in world space.</summary>
+        internal abstract PathsD WorldPaths();
+
         /// <summary>Answers from the trigger contacts of the last physics step.</summary>
         public bool IsTouchingLayers(int layerMask) => Physics2D.IsTouchingLayers(this, layerMask);
     }
@@ -125,6 +132,22 @@ namespace UnityEngine
             foreach (var path in paths)
                 count += path.Length;
             return count;
+        }
+
+        internal override PathsD WorldPaths()
+        {
+            var world = new PathsD();
+            foreach (var path in paths)
+            {
+                var worldPath = new PathD();
+                foreach (var point in path)
+                {
+                    var p = transform.TransformPoint(point);
+                    worldPath.Add(new PointD(p.x, p.y));
+                }
+                world.Add(worldPath);
+            }
+            return world;
         }
 
         protected override Bounds ComputeBounds()
