@@ -138,7 +138,7 @@ public class EconomyTests : SceneTest
         Assert.True(shop.BuyItem(offer, save));
         Assert.Equal(Config.Resources.Single(r => r.Resource == Resource.Coin).StartAmount - offer.Price.Amount, Coins(save));
         Assert.Equal(new[] { offer.Item }, save.Inventory.Items);
-        var saved = JsonUtility.FromJson<SaveGame>(File.ReadAllText(SaveGame.FilePath));
+        var saved = SaveGame.Load();
         Assert.Equal((offer.Item.Mechanic, offer.Item.ItemQuality), (saved.Inventory.Items.Single().Mechanic, saved.Inventory.Items.Single().ItemQuality));
         Assert.Equal(Coins(save), Coins(saved));
         Assert.NotSame(offer, shop.Items[0]);
