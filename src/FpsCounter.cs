@@ -30,6 +30,8 @@ public class FpsCounter : MonoBehaviour
     private void Update() {
         updateStartTime = Time.realtimeSinceStartup;
 
+        // A finished enumerator does not run again, so each frame starts a new one.
+        GetUpdateTimeEnumerator = GetUpdateTime();
         StartCoroutine(GetUpdateTimeEnumerator);
 
         timeleft -= Time.unscaledDeltaTime;

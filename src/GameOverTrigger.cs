@@ -21,7 +21,10 @@ public class GameOverTrigger : MonoBehaviour
     }
     
     private void OnTriggerExit2D() {
-        IsTouching = false;
+        // Another collider may leave while a game-over layer still touches.
+        if (!GetComponent<Collider2D>().IsTouchingLayers(gameOverLayers)) {
+            IsTouching = false;
+        }
     }
 
     public void Reset() {

@@ -87,6 +87,8 @@ public class ColorVolumeTests : SceneTest
         ignored.gameObject.AddComponent<ColorVolumeIgnore>();
         var far = Ground("Far", new Vector3(50f, 0f, 0f));
         far.sharedMesh.colors = new[] { Green };
+        var unrendered = Add<MeshFilter>("Unrendered");
+        unrendered.sharedMesh = new Mesh { vertices = new[] { Vector3.zero } };
         var wide = Volume("Wide", Red, Square(3f));
         var small = Volume("Small", Blue, Square(1f));
         small.Priority = 1;
@@ -94,6 +96,7 @@ public class ColorVolumeTests : SceneTest
         wide.Bake(rebuildCache: true);
         SameColors(ground, new Color(0f, 0f, 1f, 0.5f), new Color(1f, 0f, 0f, 0.5f), new Color(1f, 1f, 1f, 0.5f));
         Assert.Empty(ignored.sharedMesh.colors);
+        Assert.Empty(unrendered.sharedMesh.colors);
         SameColors(far, Green);
 
         ColorVolumeBaker.Bake(includeInactive: false, rebuildCache: false, resetColorsOnMeshesOutside: true);
@@ -167,6 +170,11 @@ public class ColorVolumeTests : SceneTest
         volume.transform.position = Vector3.zero;
         EngineHost.RunFrame();
         SameColors(ground, Red, Blue);
+
+        // Moved clear of the ground, it puts back what it tinted.
+        volume.transform.position = new Vector3(20f, 0f, 0f);
+        EngineHost.RunFrame();
+        SameColors(ground, Color.white, Blue);
     }
 
     [Fact]

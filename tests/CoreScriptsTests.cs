@@ -91,11 +91,16 @@ public class CoreScriptsTests : SceneTest
         Assert.Equal(145f, Angle(rotator), 2);
         rotator.SetPaused(false);
 
-        // Setting a state runs one Update at once, so the frame's delta time is added to it.
+        // Setting a state shows its angle at once, paused or running.
         var state = rotator.RewindGetState();
         EngineHost.RunFrames(4, 0.25f);
+        rotator.SetPaused(true);
         rotator.RewindSetState(state);
-        Assert.Equal(145f + 11.25f, Angle(rotator), 2);
+        Assert.Equal(145f, Angle(rotator), 2);
+        rotator.SetPaused(false);
+        EngineHost.RunFrames(4, 0.25f);
+        rotator.RewindSetState(state);
+        Assert.Equal(145f, Angle(rotator), 2);
 
         rotator.Reset();
         Assert.Equal(10f, Angle(rotator), 2);
@@ -164,6 +169,14 @@ public class CoreScriptsTests : SceneTest
         Assert.Equal((false, false), (Awoken(after), Awoken(below)));
         toHide.SetActive(true);
         Assert.Equal((true, true), (Awoken(after), Awoken(below)));
+
+        // A development build keeps the object either way.
+        EngineHost.DevelopmentBuild = true;
+        var kept = new GameObject("Kept");
+        kept.AddComponent<DestroyIfNotDebug>();
+        kept.AddComponent<DestroyIfNotDebug>().Action = DestroyIfNotDebug.ActionIfNotDebug.Deactive;
+        EngineHost.RunFrame();
+        Assert.True(kept != null && kept.activeSelf);
     }
 
     /// <summary>RotateInLevel.Awake takes its transform as the target.</summary>

@@ -27,6 +27,8 @@ public class EconomyTests : SceneTest
         Assert.NotEqual(0, Config.ShopResourcePacks[ShopResourcePack.Keys1].Amount);
         Assert.All(Config.RefreshingShopConfigs.Where(c => c.ItemQuality != ItemQuality.Legendary),
             c => Assert.Equal(Config.ItemCoinSellMultiplier, c.CoinSellMultiplier));
+        // Each ability's tiers are its mechanic's values at the steps that have one.
+        Assert.All(Config.Abilities, a => Assert.Equal(Config.Mechanics[a.Mechanic].Values.Where(v => v != -1), a.TierValues));
 
         string shipped = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Resources", "VERSION.txt"));
         Assert.Contains("\n", shipped);

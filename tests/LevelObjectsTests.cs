@@ -261,6 +261,11 @@ public class LevelObjectsTests : SceneTest
         Assert.True(trigger.IsTouching);
         Assert.Equal(water, trigger.Other.gameObject);
 
+        // The ground leaving while the water still touches keeps it.
+        ground.transform.position = new Vector3(-10, 0, 0);
+        Step();
+        Assert.True(trigger.IsTouching);
+
         water.transform.position = new Vector3(10, 0, 0);
         Step();
         Assert.False(trigger.IsTouching);
@@ -359,6 +364,12 @@ public class LevelObjectsTests : SceneTest
         Assert.Equal(3, root.childCount);
         var bounds = root.Find("ColliderSegment (2)").GetComponent<PolygonCollider2D>().bounds;
         Assert.Equal(new[] { 11.999, 0, 13, 1 }, new[] { bounds.min.x, bounds.min.y, bounds.max.x, bounds.max.y }.Select(v => Math.Round(v, 3)));
+
+        // Scaled by half and turned, the grid in local space still covers the whole L.
+        ground.transform.localScale = new Vector3(0.5f, 0.5f, 1f);
+        ground.transform.localEulerAngles = new Vector3(0, 0, 90);
+        CaptureLog(() => ColliderDivider2D.Divide(collider, 2f));
+        Assert.Equal(3, ground.transform.Find("ColliderSegments").childCount);
     }
 
     [Fact]

@@ -22,6 +22,9 @@ namespace UnityEngine
         /// <summary>The scene paths in the build settings by build index, e.g. "Assets/Scenes/Level1.unity".</summary>
         public static string[] ScenesInBuild { get; set; } = new string[0];
 
+        /// <summary>Whether the running build is a development build (Debug.isDebugBuild).</summary>
+        public static bool DevelopmentBuild { get; set; }
+
         internal static void Register(GameObject go) => sceneObjects.Add(go);
         internal static void Unregister(GameObject go) => sceneObjects.Remove(go);
         internal static List<GameObject> SceneObjects() => new List<GameObject>(sceneObjects);
@@ -32,7 +35,10 @@ namespace UnityEngine
                 pendingDestroys.Add(obj);
         }
 
-        /// <summary>Forgets every object, coroutine, timer, key and input device, as a fresh scene.</summary>
+        /// <summary>
+        /// Forgets every object, coroutine, timer, key, input device, the build's scenes and its
+        /// development flag, as a fresh scene.
+        /// </summary>
         public static void ResetScene()
         {
             foreach (var go in sceneObjects.ToArray())
@@ -51,6 +57,7 @@ namespace UnityEngine
             Time.unscaledDeltaTime = 0f;
             Time.fixedDeltaTime = 0.02f;
             ScenesInBuild = new string[0];
+            DevelopmentBuild = false;
             SceneManagement.SceneManager.Reset();
             EventSystems.EventSystem.Reset();
             UI.Selectable.Reset();

@@ -17,6 +17,9 @@ namespace UnityEngine
 
     public static class Debug
     {
+        /// <summary>Whether this is a development build, as the host says.</summary>
+        public static bool isDebugBuild => EngineHost.DevelopmentBuild;
+
         public static void Log(object message) => Console.WriteLine(message);
         public static void LogWarning(object message) => Console.WriteLine("Warning: " + message);
         public static void LogError(object message) => Console.WriteLine("Error: " + message);

@@ -28,20 +28,25 @@ namespace zenvelin.sbr2
 			var root =  CreateNewGameObject(collider.transform, "ColliderSegments");
 			
 			
-			// The collider is enabled so bounds reflects its shape, and disabled at the end so the
-			// segments replace it.
+			// The collider is enabled while it is divided, and disabled at the end so the segments
+			// replace it.
 			collider.enabled = true;
 
 			int pointCount = 0;
 			int colliderCount = 0;
-			// The grid starts 0.001 below the bounds minimum and spans 0.002 more, so edges on the
-			// bounds fall inside a cell.
-			Vector2 start = collider.transform.InverseTransformPoint(collider.bounds.min - new Vector3(0.001f, 0.001f, 0.001f));
+			// The grid is laid over the box of the collider's points in its local space, where the
+			// segments are cut and placed, so a scaled or rotated transform leaves no part uncovered.
+			// It starts 0.001 below the box's minimum and spans 0.002 more, so edges on the box fall
+			// inside a cell.
+			var localPoints = Enumerable.Range(0, collider.pathCount).SelectMany(i => collider.GetPath(i)).ToList();
+			Vector2 localMin = new Vector2(localPoints.Min(p => p.x), localPoints.Min(p => p.y));
+			Vector2 localSize = new Vector2(localPoints.Max(p => p.x), localPoints.Max(p => p.y)) - localMin;
+			Vector2 start = localMin - new Vector2(0.001f, 0.001f);
 
 			// Example: a 10.5-wide collider with segmentSize 2 gives CeilToInt(10.502/2) = 6
 			// columns.
-			int segmentsX = Mathf.CeilToInt((collider.bounds.size.x + 0.002f) / segmentSize);
-			int segmentsY = Mathf.CeilToInt((collider.bounds.size.y + 0.002f) / segmentSize);
+			int segmentsX = Mathf.CeilToInt((localSize.x + 0.002f) / segmentSize);
+			int segmentsY = Mathf.CeilToInt((localSize.y + 0.002f) / segmentSize);
 			Transform[,] segments = new Transform[segmentsX, segmentsY];
 
 			Clipper clipper = new Clipper();

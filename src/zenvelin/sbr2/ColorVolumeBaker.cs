@@ -87,7 +87,8 @@ namespace zenvelin.sbr2
                     var renderer = meshFilter.gameObject.GetComponent<MeshRenderer>();
 
                     volumesThatMightContainVertex.Clear();
-                    // find all volumes whose bounds intersect the renderer bounds
+                    // find all volumes whose bounds intersect the renderer bounds (none without a
+                    // renderer)
                     for (int volumeCounter = 0; volumeCounter < volumes.Count; volumeCounter++)
                     {
                         var volume = volumes[volumeCounter];
@@ -95,7 +96,7 @@ namespace zenvelin.sbr2
                         {
                             // The renderer bounds test is coarse; the exact per-vertex test
                             // follows.
-                            if (renderer.bounds.Intersects(volume.Bounds))
+                            if (renderer != null && renderer.bounds.Intersects(volume.Bounds))
                             {
                                 // A colour array is created only when some volume overlaps, so new
                                 // vertex alpha comes from DefaultColor.

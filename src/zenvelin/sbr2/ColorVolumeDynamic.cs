@@ -132,8 +132,9 @@ namespace zenvelin.sbr2
                     continue;
                 }
 
-                // skip renderer if not in bounds
-                if (!meshRenderer.bounds.Intersects(Bounds))
+                // skip renderer if not in bounds, unless it still holds colours this volume has to
+                // put back
+                if (!meshRenderer.bounds.Intersects(Bounds) && !(modifiedMeshes.TryGetValue(meshFilter, out mfContainer) && mfContainer.VertexIndizes.Count > 0))
                 {
                     continue;
                 }

@@ -61,7 +61,7 @@ namespace zenvelin.sbr2
 		/// </summary>
 		public static AbilityConfig[] Abilities = new AbilityConfig[]
 		{
-			new AbilityConfig(Mechanic.JumpInAir, 0, 1, new float[]{(float) 0.0, (float) 0.3, (float) 0.6, (float) 1.0}, new int[]{20, 20, 30, 40}),
+			new AbilityConfig(Mechanic.JumpInAir, 0, 1, new float[]{(float) 0.8, (float) 0.85, (float) 1.0, (float) 1.1}, new int[]{20, 20, 30, 40}),
 			new AbilityConfig(Mechanic.BoosterExtraImpulseForce, 1, 1, new float[]{(float) 200.0, (float) 250.0, (float) 300.0, (float) 400.0}, new int[]{20, 20, 30, 40}),
 			new AbilityConfig(Mechanic.GravityImmunity, 3, 1, new float[]{(float) 1.0, (float) 2.0, (float) 3.0, (float) 4.0}, new int[]{20, 20, 30, 40}),
 			new AbilityConfig(Mechanic.GliderSpeedIncrease, 2, 1, new float[]{(float) 100.0, (float) 130.0, (float) 160.0, (float) 200.0}, new int[]{20, 20, 30, 40}),

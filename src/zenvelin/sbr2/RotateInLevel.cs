@@ -105,10 +105,15 @@ namespace zenvelin.sbr2
 		public void RewindSetState(object state)
 		{
 			var record = state as RewindableRotateInLevel;
-			timer = record.Timer;
-			// Updates the angle at once, so a rewind while paused still shows the restored
-			// rotation.
+			// Updates the angle at once, also while paused, so a rewind shows the restored
+			// rotation; Update runs unpaused and adds the frame's delta time, which is taken off
+			// first, and the timer is then the record's.
+			bool wasPaused = paused;
+			paused = false;
+			timer = record.Timer - GameTimescale.deltaTime;
 			Update();
+			timer = record.Timer;
+			paused = wasPaused;
 		}
 
 		public object RewindGetState()
