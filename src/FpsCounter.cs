@@ -24,7 +24,6 @@ public class FpsCounter : MonoBehaviour
         timeleft = UpdateInterval;
 
         WaitEOF = new WaitForEndOfFrame();
-        GetUpdateTimeEnumerator = GetUpdateTime();
     }
 
     private void Update() {
